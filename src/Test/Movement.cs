@@ -11,6 +11,7 @@ public class Movement : MonoBehaviour
     private Animator anim;
 
     private bool inAir;
+    private bool jumpKey;
 
     public DistanceCal distance;
 
@@ -23,10 +24,12 @@ public class Movement : MonoBehaviour
         anim = GetComponent<Animator>();
     }
 
+    void Update() => jumpKey |= Input.GetKeyDown(KeyCode.Space);
+
     void FixedUpdate()
     {
         float jump;
-        if (Input.GetKeyDown(KeyCode.Space) && !inAir)
+        if (jumpKey && !inAir)
         {
             jump = jumpSpeed;
         }
@@ -34,6 +37,7 @@ public class Movement : MonoBehaviour
         {
             jump = 0;
         }
+        jumpKey = false;
         float move = Input.GetAxisRaw("Horizontal");
 
         anim.SetFloat("run", move); //сетим в клипг для перехода скрипт значения клипа
