@@ -9,20 +9,20 @@ public class MenuBtn : MonoBehaviour // Menu script
     public AudioClip aud_clip;
     public Button btn;
     public Text text1;
-    int i;
+    int stage;
 
     public void StartLvl()
     {
-        if (i == 0)
+        if (stage == 0)
         {
             btn.enabled = false;
             Debug.Log("+");
             text1.enabled = true;
             aud_sou.PlayOneShot(aud_clip, 0.7F);
-            i = 2;
+            stage = 2;
         }
 
-        else if (i == 2)
+        else if (stage == 2)
         {
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1); // load the next scene
         }
